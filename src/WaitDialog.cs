@@ -78,7 +78,7 @@ namespace Telbetra.Framework.UI
             // Setting GWL_HWNDPARENT makes the parent window the native owner, which keeps the
             // wait dialog above it. ToInt32 throws on a 64-bit handle that exceeds the range of an
             // int.
-            Telbetra.Framework.Interop.Win32.User32.SetWindowLong(this.Handle, Constant.GWL_HWNDPARENT, this.ParentWindow.Handle.ToInt32());
+            Telbetra.Framework.Interop.Win32.User32.SetWindowLong(this.Handle, Telbetra.Framework.Interop.Win32.Constants.WindowLongParameters.GWL_HWNDPARENT, this.ParentWindow.Handle.ToInt32());
             this.BringToFront();
 
             base.OnShown(e);
