@@ -8,10 +8,7 @@ namespace Telbetra.Framework.UI
     /// </summary>
     public class Line
     {
-        /// <summary>
-        /// This field is never assigned, so it is always null.
-        /// </summary>
-        public static readonly Line Empty;
+        public static readonly Line Empty = new Line();
 
         private Point m_Begin;
         private Point m_End;

@@ -51,11 +51,11 @@ namespace Telbetra.Framework.UI
 			this.Worker.RunWorkerAsync();
 
 			this.Timeout = timeout;
-			if (timeout >= 0)
+			if (timeout > 0)
 			{
-				// The timeout is in milliseconds. A value of 0 or more starts a timer that calls
-				// Cleanup when it elapses. A negative value means the dialog stays until disposed
-				// or closed.
+				// The timeout is in milliseconds. A value above 0 starts a timer that calls
+				// Cleanup when it elapses. 0 or a negative value means the dialog stays until
+				// disposed or closed.
 				this.Timer = new System.Timers.Timer(timeout);
 				this.Timer.Elapsed += this.OnElapsed;
 				this.Timer.Enabled = true;

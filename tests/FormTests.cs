@@ -55,6 +55,13 @@ namespace Telbetra.Framework.UI.Tests
             }
         }
 
+        [Fact]
+        public void LineEmptyIsALineFromAndTo00()
+        {
+            Assert.Equal(Point.Empty, Line.Empty.Begin);
+            Assert.Equal(Point.Empty, Line.Empty.End);
+        }
+
         private class StateForm : FormBase
         {
             private readonly FormState m_Loaded;

@@ -42,11 +42,11 @@ namespace Telbetra.Framework.UI.Tests
         }
 
         [Fact]
-        public void WaitIndicatorShowsTheDialogOverTheDisabledParentUntilDisposed()
+        public void WaitIndicatorWithATimeoutOf0ShowsTheDialogOverTheDisabledParentUntilDisposed()
         {
             using (var ui = new UiThread(() => new Form { Size = new Size(600, 400) }))
             {
-                var indicator = new WaitIndicator("Working", ui.Form);
+                var indicator = new WaitIndicator("Working", ui.Form, 0);
                 WaitDialog dialog = WaitForDialog();
                 Rectangle parent = ui.Invoke(() => ui.Form.Bounds);
                 Rectangle bounds = (Rectangle)dialog.Invoke(new Func<Rectangle>(() => dialog.Bounds));
