@@ -8,7 +8,6 @@
  * API, which the mono executable exports, so nothing is linked here.
  */
 #include <pthread.h>
-#include <stdint.h>
 #include <stdlib.h>
 #include <sys/syscall.h>
 #include <unistd.h>
@@ -46,7 +45,7 @@ static pthread_mutex_t window_longs_lock = PTHREAD_MUTEX_INITIALIZER;
 
 int SetWindowLong(void *hwnd, int index, int value)
 {
-    int previous = 0;
+    int previous;
     size_t i;
 
     pthread_mutex_lock(&window_longs_lock);

@@ -43,15 +43,14 @@ namespace Telbetra.Framework.UI.Tests
             using (var previousOwner = new Form())
             using (var owner = new Form())
             {
-                const int GWL_HWNDPARENT = -8;
-                UiThread.SetWindowLong(window.Handle, GWL_HWNDPARENT, previousOwner.Handle.ToInt32());
+                UiThread.SetWindowLong(window.Handle, UiThread.GWL_HWNDPARENT, previousOwner.Handle.ToInt32());
 
                 using (new WindowOwner(window.Handle, owner.Handle))
                 {
-                    Assert.Equal(owner.Handle.ToInt32(), UiThread.SetWindowLong(window.Handle, GWL_HWNDPARENT, owner.Handle.ToInt32()));
+                    Assert.Equal(owner.Handle.ToInt32(), UiThread.SetWindowLong(window.Handle, UiThread.GWL_HWNDPARENT, owner.Handle.ToInt32()));
                 }
 
-                Assert.Equal(previousOwner.Handle.ToInt32(), UiThread.SetWindowLong(window.Handle, GWL_HWNDPARENT, 0));
+                Assert.Equal(previousOwner.Handle.ToInt32(), UiThread.SetWindowLong(window.Handle, UiThread.GWL_HWNDPARENT, 0));
             }
         }
 

@@ -94,6 +94,8 @@ namespace Telbetra.Framework.UI.Tests
             return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
         }
 
+        public const int GWL_HWNDPARENT = -8;
+
         /// <summary>
         /// Sets a window's GWL_HWNDPARENT and gives back the value that it held.
         /// </summary>

@@ -9,8 +9,6 @@ namespace Telbetra.Framework.UI.Tests
 
     public class WaitTests
     {
-        private const int GWL_HWNDPARENT = -8;
-
         [Fact]
         public void WaitDialogShowsCancelOnlyWhenAllowedClosesOnCancelAndIsOwnedByItsParentOnceShown()
         {
@@ -34,7 +32,7 @@ namespace Telbetra.Framework.UI.Tests
                 Assert.Equal("Cancel", ui.Invoke(() => cancel.Text));
                 Assert.True(ui.Invoke(() => cancel.Visible));
                 Assert.False(ui.Invoke(() => UiThread.All(denied).OfType<Button>().Single().Visible));
-                Assert.Equal(ui.Invoke(() => ui.Form.Handle.ToInt32()), ui.Invoke(() => UiThread.SetWindowLong(allowed.Handle, GWL_HWNDPARENT, 0)));
+                Assert.Equal(ui.Invoke(() => ui.Form.Handle.ToInt32()), ui.Invoke(() => UiThread.SetWindowLong(allowed.Handle, UiThread.GWL_HWNDPARENT, 0)));
 
                 ui.Invoke(() => cancel.PerformClick());
                 UiThread.WaitUntil(() => ui.Invoke(() => !allowed.Visible), "Cancel closes the dialog");
