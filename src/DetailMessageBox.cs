@@ -43,15 +43,17 @@ namespace Telbetra.Framework.UI
 
         /// <summary>
         /// The message goes to the dialog's Message setter, so a null message throws
-        /// ArgumentNullException. The dialog is not disposed after ShowDialog returns.
+        /// ArgumentNullException. The dialog is disposed after ShowDialog returns.
         /// </summary>
         public static DialogResult Show(string caption, string message, string[] details, MessageBoxIcon icon, DetailMessageBoxOptions options)
         {
-            DetailMessageBoxDialog dialog = new DetailMessageBoxDialog(message, icon, options);
-            dialog.Text = caption;
-            dialog.Details.Lines = details;
+            using (DetailMessageBoxDialog dialog = new DetailMessageBoxDialog(message, icon, options))
+            {
+                dialog.Text = caption;
+                dialog.Details.Lines = details;
 
-            return dialog.ShowDialog();
+                return dialog.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -72,10 +74,12 @@ namespace Telbetra.Framework.UI
                 stringBuilder.AppendLine(text);
             }
 
-            DetailMessageBoxDialog dialog = new DetailMessageBoxDialog(stringBuilder.ToString(), icon, options);
-            dialog.Text = caption;
-            dialog.Details.Lines = details;
-            return dialog.ShowDialog();
+            using (DetailMessageBoxDialog dialog = new DetailMessageBoxDialog(stringBuilder.ToString(), icon, options))
+            {
+                dialog.Text = caption;
+                dialog.Details.Lines = details;
+                return dialog.ShowDialog();
+            }
         }
 
         private static class Defaults

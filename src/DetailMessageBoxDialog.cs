@@ -169,35 +169,37 @@ namespace Telbetra.Framework.UI
         }
 
         /// <summary>
-        /// Each Pen created here is not disposed, and CreateGraphics is called on every paint and
-        /// resize.
+        /// CreateGraphics is called on every paint and resize; the Graphics and the Pen are
+        /// disposed each time.
         /// </summary>
         private void DrawLine()
         {
-            Graphics graphics = this.m_PanelMessage.CreateGraphics();
+            using (Graphics graphics = this.m_PanelMessage.CreateGraphics())
+            using (Pen pen = new Pen(SystemColors.Control))
+            {
+                //clear the old line
+                graphics.DrawLine(pen, this.GrayLine.Begin, this.GrayLine.End);
+                graphics.DrawLine(pen, this.WhiteLine.Begin, this.WhiteLine.End);
 
-            //clear the old line
-            graphics.DrawLine(new Pen(SystemColors.Control), this.GrayLine.Begin, this.GrayLine.End);
-            graphics.DrawLine(new Pen(SystemColors.Control), this.WhiteLine.Begin, this.WhiteLine.End);
+                //draw the new line
+                int begin = 0;
+                int end = this.m_PanelMessage.Width;
+                // The separator sits 10 pixels below the message label. The gray line and the white
+                // line one pixel under it together form an etched rule.
+                int row = m_LabelMessage.Location.Y + m_LabelMessage.Height + 10;
 
-            //draw the new line
-            int begin = 0;
-            int end = this.m_PanelMessage.Width;
-            // The separator sits 10 pixels below the message label. The gray line and the white
-            // line one pixel under it together form an etched rule.
-            int row = m_LabelMessage.Location.Y + m_LabelMessage.Height + 10;
+                int grayY = row;
+                int whiteY = row;
 
-            int grayY = row;
-            int whiteY = row;
+                this.GrayLine.Begin = new Point(begin, grayY);
+                this.GrayLine.End = new Point(end, whiteY);
 
-            this.GrayLine.Begin = new Point(begin, grayY);
-            this.GrayLine.End = new Point(end, whiteY);
+                this.WhiteLine.Begin = new Point(begin, (grayY + 1));
+                this.WhiteLine.End = new Point(end, (whiteY + 1));
 
-            this.WhiteLine.Begin = new Point(begin, (grayY + 1));
-            this.WhiteLine.End = new Point(end, (whiteY + 1));
-
-            graphics.DrawLine(Pens.Gray , this.GrayLine.Begin, this.GrayLine.End);
-            graphics.DrawLine(Pens.White, this.WhiteLine.Begin, this.WhiteLine.End);
+                graphics.DrawLine(Pens.Gray , this.GrayLine.Begin, this.GrayLine.End);
+                graphics.DrawLine(Pens.White, this.WhiteLine.Begin, this.WhiteLine.End);
+            }
         }
 
         private void ButtonDetails_Click(object sender, EventArgs e)
@@ -288,12 +290,12 @@ namespace Telbetra.Framework.UI
         }
 
         /// <summary>
-        /// Stores the starting height so that ResizeEnd can turn it into the drag delta that
-        /// Collapse later takes back.
+        /// Stores the starting height less what earlier drags added, so that ResizeEnd turns it
+        /// into the whole increase that Collapse later takes back; a move keeps that increase.
         /// </summary>
         private void DetailMessageBoxDialog_ResizeBegin(object sender, EventArgs e)
         {
-            this.m_HeightIncrease = this.Height;
+            this.m_HeightIncrease = this.Height - this.m_HeightIncrease;
         }
 
         private void DetailMessageBoxDialog_ResizeEnd(object sender, EventArgs e)

@@ -19,6 +19,8 @@ namespace Telbetra.Framework.UI
 		private WaitDialog m_Dialog = null;
 		private int m_Timeout = -1;
 		private bool m_IsCancellationAllowed = false;
+		private bool m_IsClosed = false;
+		private readonly object m_Lock = new object();
 
 		public event EventHandler<EventArgs> Cancelled = null;
 		public event EventHandler<System.ComponentModel.CancelEventArgs> Cancelling = null;
@@ -54,9 +56,10 @@ namespace Telbetra.Framework.UI
 			if (timeout > 0)
 			{
 				// The timeout is in milliseconds. A value above 0 starts a timer that calls
-				// Cleanup when it elapses. 0 or a negative value means the dialog stays until
+				// Cleanup once when it elapses. 0 or a negative value means the dialog stays until
 				// disposed or closed.
 				this.Timer = new System.Timers.Timer(timeout);
+				this.Timer.AutoReset = false;
 				this.Timer.Elapsed += this.OnElapsed;
 				this.Timer.Enabled = true;
 			}
@@ -126,26 +129,38 @@ namespace Telbetra.Framework.UI
 
 		protected override void OnDispose(bool disposing)
 		{
+			if (this.Timer != null)
+				this.Timer.Dispose();
+
 			this.Cleanup();
 		}
 
 		private void Cleanup()
 		{
-			if (this.Dialog != null)
+			// Once closed, DoWork neither disables the parent nor shows the dialog, however late
+			// it runs. The dialog is read once, since the worker thread can set it to null.
+			WaitDialog dialog;
+			lock (m_Lock)
+			{
+				m_IsClosed = true;
+				dialog = this.Dialog;
+			}
+
+			if (dialog != null)
 			{
 				// The dialog belongs to the worker thread, so disposing it from any other thread
 				// must go through Invoke.
-				if (this.Dialog.InvokeRequired == true)
+				if (dialog.InvokeRequired == true)
 				{
-					this.Dialog.Invoke(new System.Action(delegate
+					dialog.Invoke(new System.Action(delegate
 					{
-						this.Dialog.Dispose();
+						dialog.Dispose();
 						this.Dialog = null;
 					}));
 				}
 				else
 				{
-					this.Dialog.Dispose();
+					dialog.Dispose();
 					this.Dialog = null;
 				}
 			}
@@ -176,16 +191,23 @@ namespace Telbetra.Framework.UI
 			var parentSize = System.Drawing.Size.Empty;
 
 			// The parent's handle and geometry are read on the parent's UI thread. The parent is
-			// also disabled there, before the dialog appears.
+			// also disabled there, before the dialog appears, unless Cleanup has already run.
 			this.Parent.Invoke(new System.Action(delegate {
 				parentHandle = this.Parent.Handle;
 				parentLocation = this.Parent.Location;
 				parentSize = this.Parent.Size;
 
-				this.Parent.Enabled = false;
+				if (!m_IsClosed)
+					this.Parent.Enabled = false;
 			}));
 
-			this.Dialog = new WaitDialog(this.Message, new Win32Window(parentHandle), this.IsCancellationAllowed);
+			lock (m_Lock)
+			{
+				if (m_IsClosed)
+					return;
+
+				this.Dialog = new WaitDialog(this.Message, new Win32Window(parentHandle), this.IsCancellationAllowed);
+			}
 
 			// Centres the dialog over the parent. For example, a 800x600 parent at (100,50) with a
 			// 300x100 dialog gives (350,300).
@@ -202,6 +224,10 @@ namespace Telbetra.Framework.UI
 
 		private void OnDialogClosed(object sender, FormClosedEventArgs e)
 		{
+			// A closed dialog ends the indicator, so its timeout no longer applies.
+			if (this.Timer != null)
+				this.Timer.Stop();
+
 			if (this.Dialog != null)
 			{
 				this.Dialog.Dispose();

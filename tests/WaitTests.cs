@@ -4,6 +4,7 @@ namespace Telbetra.Framework.UI.Tests
     using System.Collections.Generic;
     using System.Drawing;
     using System.Linq;
+    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
 
@@ -55,17 +56,40 @@ namespace Telbetra.Framework.UI.Tests
                 indicator.Dispose();
                 Assert.True(ui.Invoke(() => ui.Form.Enabled));
                 UiThread.WaitUntil(() => ui.Invoke(() => OpenDialog() == null), "the dialog closes");
+
+                // Disposed on the UI thread before the worker has built the dialog: none shows.
+                ui.Invoke(() => new WaitIndicator("Working", ui.Form).Dispose());
+                Thread.Sleep(1000);
+                Assert.True(ui.Invoke(() => OpenDialog() == null && ui.Form.Enabled));
             }
         }
 
         [Fact]
-        public void WaitIndicatorClosesWhenTheTimeoutElapses()
+        public void WaitIndicatorClosesWhenTheTimeoutElapsesAndItsTimerThenLeavesTheParentAlone()
         {
             using (var ui = new UiThread(() => new Form()))
-            using (new WaitIndicator("Working", ui.Form, 2000))
             {
+                new WaitIndicator("Working", ui.Form, 300);
                 WaitForDialog();
                 UiThread.WaitUntil(() => ui.Invoke(() => OpenDialog() == null && ui.Form.Enabled), "the timeout closes the dialog");
+
+                using (new WaitIndicator("Working", ui.Form, 1000))
+                {
+                    WaitForDialog();
+                }
+
+                new WaitIndicator("Working", ui.Form, 1000, true);
+                WaitDialog closed = WaitForDialog();
+                closed.Invoke(new Action(() => closed.Close()));
+                UiThread.WaitUntil(() => ui.Invoke(() => OpenDialog() == null && ui.Form.Enabled), "the dialog closes");
+
+                // No timer of these three indicators re-enables the parent: the elapsed one, the disposed one nor the closed one.
+                using (new WaitIndicator("Working", ui.Form))
+                {
+                    WaitForDialog();
+                    Thread.Sleep(1000);
+                    Assert.False(ui.Invoke(() => ui.Form.Enabled));
+                }
             }
         }
 
