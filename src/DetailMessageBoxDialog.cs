@@ -3,7 +3,7 @@ namespace Telbetra.Framework.UI
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using Telbetra.Framework.ApplicationServices;
+    using Telbetra.Framework.ApplicationServices.Resources;
     using Telbetra.Framework.Interop.Win32;
 
     internal partial class DetailMessageBoxDialog : System.Windows.Forms.Form
@@ -28,9 +28,9 @@ namespace Telbetra.Framework.UI
         {
             this.InitializeComponent();
 
-            Telbetra.Framework.ApplicationServices.Resources.ResourceManager.Default.ApplyResources(this.m_ButtonOk);
-            Telbetra.Framework.ApplicationServices.Resources.ResourceManager.Default.ApplyResources(this.m_ButtonDetails);
-            Telbetra.Framework.ApplicationServices.Resources.ResourceManager.Default.ApplyResources(this.m_ButtonReport);
+            ResourceManager.Default.ApplyResources(this.m_ButtonOk);
+            ResourceManager.Default.ApplyResources(this.m_ButtonDetails);
+            ResourceManager.Default.ApplyResources(this.m_ButtonReport);
 
             this.Message = message;
             this.MessageIcon = messageIcon;

@@ -2,8 +2,9 @@ namespace Telbetra.Framework.UI
 {
     using System;
     using System.Windows.Forms;
-    using Telbetra.Framework.ApplicationServices;
+    using Telbetra.Framework.ApplicationServices.Resources;
     using Telbetra.Framework.Interop.Win32;
+    using Telbetra.Framework.Interop.Win32.Constants;
 
     public partial class WaitDialog : Form
     {
@@ -28,7 +29,7 @@ namespace Telbetra.Framework.UI
             this.ButtonCancel.Visible = isCancellationAllowed;
             this.ButtonCancel.Click += this.OnCancelClick;
 
-            Telbetra.Framework.ApplicationServices.Resources.ResourceManager.Default.ApplyResources(this.ButtonCancel);
+            ResourceManager.Default.ApplyResources(this.ButtonCancel);
         }
 
         public string Message
@@ -78,7 +79,7 @@ namespace Telbetra.Framework.UI
             // Setting GWL_HWNDPARENT makes the parent window the native owner, which keeps the
             // wait dialog above it. ToInt32 throws on a 64-bit handle that exceeds the range of an
             // int.
-            Telbetra.Framework.Interop.Win32.User32.SetWindowLong(this.Handle, Telbetra.Framework.Interop.Win32.Constants.WindowLongParameters.GWL_HWNDPARENT, this.ParentWindow.Handle.ToInt32());
+            User32.SetWindowLong(this.Handle, WindowLongParameters.GWL_HWNDPARENT, this.ParentWindow.Handle.ToInt32());
             this.BringToFront();
 
             base.OnShown(e);

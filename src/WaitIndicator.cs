@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Timers;
-using System.Threading;
 
 namespace Telbetra.Framework.UI
 {

@@ -1,7 +1,4 @@
 using System;
-using Telbetra.Framework.Interop.Win32;
-using Telbetra.Framework.Interop.Win32.Constants;
-using Interop = Telbetra.Framework.Interop.Win32;
 
 namespace Telbetra.Framework.UI
 {

@@ -1,6 +1,6 @@
 using System;
 using Telbetra.Framework.Interop.Win32.Constants;
-using Interop = Telbetra.Framework.Interop.Win32;
+using Telbetra.Framework.Interop.Win32;
 
 namespace Telbetra.Framework.UI
 {
@@ -47,7 +47,7 @@ namespace Telbetra.Framework.UI
 		{
 			// SetWindowLong returns the previous owner. It is stored so Detach can restore it.
 			// Calling Attach twice overwrites that stored owner.
-			var result = Telbetra.Framework.Interop.Win32.User32.SetWindowLong(this.WindowHandle, WindowLongParameters.GWL_HWNDPARENT, this.OwnerWindowHandle.ToInt32());
+			var result = User32.SetWindowLong(this.WindowHandle, WindowLongParameters.GWL_HWNDPARENT, this.OwnerWindowHandle.ToInt32());
 			this.OldOwnerWindowHandle = new IntPtr(result);
 		}
 
@@ -60,7 +60,7 @@ namespace Telbetra.Framework.UI
 		public void Detach()
 		{
 			// When Attach was never called, this sets the owner to IntPtr.Zero.
-			Telbetra.Framework.Interop.Win32.User32.SetWindowLong(this.WindowHandle, WindowLongParameters.GWL_HWNDPARENT, this.OldOwnerWindowHandle.ToInt32());
+			User32.SetWindowLong(this.WindowHandle, WindowLongParameters.GWL_HWNDPARENT, this.OldOwnerWindowHandle.ToInt32());
 		}
 
 		public override string ToString()
