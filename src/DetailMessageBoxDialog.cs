@@ -154,8 +154,8 @@ namespace Telbetra.Framework.UI
             this.m_PanelDetails.Visible = true;
             int heightDifference = DetailMessageBoxDialog.MinimumSizeExpanded.Height - DetailMessageBoxDialog.MinimumSizeCollapsed.Height;
             this.Height += heightDifference;
-            // Gives a fixed panel height of 233, which matches the designer size.
-            this.m_PanelDetails.Height = 400 - 167;
+            // A fixed panel height, which matches the designer size.
+            this.m_PanelDetails.Height = 233;
             this.MinimumSize = DetailMessageBoxDialog.MinimumSizeExpanded;
             this.m_HeightIncrease = 0;
 
@@ -188,16 +188,13 @@ namespace Telbetra.Framework.UI
                 // line one pixel under it together form an etched rule.
                 int row = m_LabelMessage.Location.Y + m_LabelMessage.Height + 10;
 
-                int grayY = row;
-                int whiteY = row;
+                this.GrayLine.Begin = new Point(begin, row);
+                this.GrayLine.End = new Point(end, row);
 
-                this.GrayLine.Begin = new Point(begin, grayY);
-                this.GrayLine.End = new Point(end, whiteY);
+                this.WhiteLine.Begin = new Point(begin, row + 1);
+                this.WhiteLine.End = new Point(end, row + 1);
 
-                this.WhiteLine.Begin = new Point(begin, (grayY + 1));
-                this.WhiteLine.End = new Point(end, (whiteY + 1));
-
-                graphics.DrawLine(Pens.Gray , this.GrayLine.Begin, this.GrayLine.End);
+                graphics.DrawLine(Pens.Gray, this.GrayLine.Begin, this.GrayLine.End);
                 graphics.DrawLine(Pens.White, this.WhiteLine.Begin, this.WhiteLine.End);
             }
         }

@@ -61,7 +61,6 @@ namespace Telbetra.Framework.UI
             float angle = 360f / this.Segments;
 
             float offset = 0f;
-            float offset2 = 0f;
             float ellipseDimension = 0f;
             int colorAlpha = 0;
 
@@ -69,7 +68,7 @@ namespace Telbetra.Framework.UI
             int clientSize = Math.Min(this.Width, this.Height);
 
             // Translate and rotate 
-            e.Graphics.TranslateTransform((float)(clientSize / 2), (float)(clientSize / 2));
+            e.Graphics.TranslateTransform(clientSize / 2, clientSize / 2);
             e.Graphics.RotateTransform(angle * this.m_CurrentStep);
 
             // Set up the smoothing for the ellipse to be drawn.
@@ -101,11 +100,10 @@ namespace Telbetra.Framework.UI
                     // For a size of 40, each dot is 8.9 pixels wide and sits at offset 4 from the
                     // rotated origin.
                     offset = clientSize / 9;
-                    offset2 = clientSize / 9;
                     ellipseDimension = clientSize / 4.5f;
 
                     // draw the ellipse with the calculated Alpha color.
-                    e.Graphics.FillEllipse(brushSegment, offset, offset2, ellipseDimension, ellipseDimension);
+                    e.Graphics.FillEllipse(brushSegment, offset, offset, ellipseDimension, ellipseDimension);
                     // Rotates once per segment, so the segments end up spread around the full
                     // circle.
                     e.Graphics.RotateTransform(angle);

@@ -149,7 +149,7 @@ namespace Telbetra.Framework.UI
 			{
 				// The dialog belongs to the worker thread, so disposing it from any other thread
 				// must go through Invoke.
-				if (dialog.InvokeRequired == true)
+				if (dialog.InvokeRequired)
 				{
 					dialog.Invoke(new System.Action(delegate
 					{
@@ -166,7 +166,7 @@ namespace Telbetra.Framework.UI
 
 			// Re-enabling always happens, even when the dialog was never created, so the parent
 			// cannot stay disabled.
-			if (this.Parent.InvokeRequired == true)
+			if (this.Parent.InvokeRequired)
 			{
 				this.Parent.Invoke(new System.Action(delegate
 				{
