@@ -74,12 +74,7 @@ namespace Telbetra.Framework.UI
                 stringBuilder.AppendLine(text);
             }
 
-            using (DetailMessageBoxDialog dialog = new DetailMessageBoxDialog(stringBuilder.ToString(), icon, options))
-            {
-                dialog.Text = caption;
-                dialog.Details.Lines = details;
-                return dialog.ShowDialog();
-            }
+            return Show(caption, stringBuilder.ToString(), details, icon, options);
         }
 
         private static class Defaults
